@@ -1,0 +1,6 @@
+using Carbon.Core;
+using Carbon.Attributes;
+
+namespace Carbon.Online.Authentication
+{
+}

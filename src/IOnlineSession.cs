@@ -1,0 +1,5 @@
+using Carbon.Network;
+
+namespace Carbon.Online
+{
+}

@@ -1,0 +1,5 @@
+using Carbon.Attributes;
+
+namespace Carbon.Online.Inventory
+{
+}
