@@ -3,7 +3,7 @@ namespace Carbon.Online
     /// <summary>
     /// Describes an online service request which is asynchronous in nature.
     /// </summary>
-    public interface IRequest
+    public partial interface IRequest
     {
         /// <summary>
         /// Invoked when the status of the request has changed.

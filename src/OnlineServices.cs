@@ -47,13 +47,8 @@ namespace Carbon.Online
     /// Exposes a high level life cycle for asynchronous requests and provides 
     /// error information for failed requests.
     /// </summary>
-    public interface IRequest
+    public partial interface IRequest
     {
-        /// <summary>
-        /// Retreive the current request status
-        /// </summary>
-        RequestStatus Status { get; }
-
         /// <summary>
         /// Raised whenever Status changes.
         /// </summary>

@@ -49,7 +49,7 @@ namespace Carbon.Online.MatchMaking
         {
             get
             {
-                if (Members == null)
+                if (mMembers == null)
                 {
                     return 0;
                 }
