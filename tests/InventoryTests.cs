@@ -46,6 +46,7 @@ namespace Carbon.Online.Tests
         public void RosterItemGetsFactionThenArchetypeThenMembershipTags()
         {
             FactionAttributes faction = new FactionAttributes { ProfileItemCategoryTagValue = Member(kFactionCategory, "blacklist") };
+            ((ProfileItemCategoryMemberAttributes)faction.ProfileItemCategoryTagValue).RelatedAttribute = new Reference<ObjectBase>(faction);
             ProfileRosterItemAttributes item = new ProfileRosterItemAttributes { RosterItemAttributes = new Reference<RosterItemAttributes>(new RosterItemAttributes { Faction = faction }) };
             item.Membership.Add(Member(kTypeCategory, "commander"));
             item.Membership.Add(Member(kFactionCategory, "blacklist"));

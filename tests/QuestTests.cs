@@ -82,12 +82,13 @@ namespace Carbon.Online.Tests
             QuestAttributes quest = new QuestAttributes();
             QuestProgressUpdate update = new QuestProgressUpdate(quest, 1, 2, false, true);
 
-            Assert.True(update == new QuestProgressUpdate(quest, 1, 2, true, true));
+            Assert.False(update == new QuestProgressUpdate(quest, 1, 2, true, true));
             Assert.True(update.Equals((object)new QuestProgressUpdate(quest, 1, 2, false, true)));
             Assert.False(update == new QuestProgressUpdate(quest, 1, 3, false, true));
             Assert.False(update == new QuestProgressUpdate(quest, 1, 2, false, false));
             Assert.False(update == new QuestProgressUpdate(new QuestAttributes(), 1, 2, false, true));
             Assert.Equal(update.GetHashCode(), new QuestProgressUpdate(quest, 1, 2, false, true).GetHashCode());
+            Assert.Equal(QuestProgressUpdate.None.GetHashCode(), default(QuestProgressUpdate).GetHashCode());
         }
     }
 }

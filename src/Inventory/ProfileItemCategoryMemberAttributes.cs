@@ -54,6 +54,6 @@ namespace Carbon.Online.Inventory
         /// This fields commonly is empty.
         /// </summary>
         [PropertyMetadata(true, "Related Attribute", "", "The most specific attribute this category member is associated with. Could be a RosterItem if this specifies a commander or unit, or a Faction if it's a faction; or it could besome other related attribute, or empty if nothing is relevant")]
-        public Reference<ProfileItemCategoryAttributes> RelatedAttribute { get; set; }
+        public Reference<ObjectBase> RelatedAttribute { get; set; }
     }
 }

@@ -24,13 +24,13 @@ namespace Carbon.Online.Inventory
         /// <summary>
         /// the rarity for ui display purposes
         /// </summary>
+        [RequiredString]
         [PropertyMetadata(true, "RarityName", "", "Rarity names")]
         public string Rarity { get; set; }
 
         /// <summary>
         /// The rarity index. to be used with member attribute level.
         /// </summary>
-        [RequiredString]
         [PropertyMetadata(true, "RarityIndex", "", "Rarity index equivalent")]
         public int RarityIndex { get; set; }
 

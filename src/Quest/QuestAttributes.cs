@@ -12,6 +12,7 @@ namespace Carbon.Online.Quest
     {
         public QuestAttributes()
         {
+            InfoViewAttributes = Carbon.Attributes.Reference.GetEmptyReference<Carbon.Attributes.ObjectBase>();
             TriggeringCriteria = Carbon.Attributes.Reference.GetEmptyReference<QuestTriggerCriteriaAttributes>();
             // Starts with room for one entry, which fits the usual single-objective quest; the
             // collection grows if more entries are added.

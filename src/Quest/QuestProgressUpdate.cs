@@ -25,12 +25,9 @@ namespace Carbon.Online.Quest
             this.Completed = completed;
         }
 
-        /// <summary>
-        /// WasCompleted is not compared here, yet GetHashCode does mix it in.
-        /// </summary>
         public bool Equals(QuestProgressUpdate other)
         {
-            return ReferenceEquals(this.QuestAttribute, other.QuestAttribute) && this.PreviousProgress == other.PreviousProgress && this.CurrentProgress == other.CurrentProgress && this.Completed == other.Completed;
+            return ReferenceEquals(this.QuestAttribute, other.QuestAttribute) && this.PreviousProgress == other.PreviousProgress && this.CurrentProgress == other.CurrentProgress && this.WasCompleted == other.WasCompleted && this.Completed == other.Completed;
         }
 
         public override bool Equals(object obj)
@@ -40,9 +37,8 @@ namespace Carbon.Online.Quest
 
         public override int GetHashCode()
         {
-            // Throws NullReferenceException when QuestAttribute is null, which includes the
-            // default None value.
-            return Carbon.Core.Checksum.Combine(this.QuestAttribute.GetHashCode(), this.PreviousProgress, this.CurrentProgress, this.Completed.GetHashCode(), this.WasCompleted.GetHashCode());
+            // QuestAttribute is null in the default None value.
+            return Carbon.Core.Checksum.Combine(this.QuestAttribute == null ? 0 : this.QuestAttribute.GetHashCode(), this.PreviousProgress, this.CurrentProgress, this.Completed.GetHashCode(), this.WasCompleted.GetHashCode());
         }
 
         public static bool operator ==(QuestProgressUpdate lhs, QuestProgressUpdate rhs)
