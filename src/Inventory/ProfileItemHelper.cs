@@ -111,7 +111,7 @@ namespace Carbon.Online.Inventory
             {
                 if (pair.Key == rarityTag)
                 {
-                    foreach (RarityDefinition item in (Collection<RarityDefinition>)rarityDefCollections)
+                    foreach (RarityDefinition item in rarityDefCollections)
                     {
                         // Names are compared case-insensitively, so "Rare" matches "rare". A null
                         // Rarity or a null pair value throws here.

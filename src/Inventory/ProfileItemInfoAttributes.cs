@@ -14,7 +14,7 @@ namespace Carbon.Online.Inventory
         {
             // The rarity collection starts empty with capacity 4. The other references are left
             // unset, and PopulateStaticMetadata requires the archetype references.
-            this.RarityDefinition = new RarityDefinitionCollection(4);
+            this.RarityDefinition = new RarityDefinitionCollection(RarityDefinitionCollection.kDefaultCapacity);
         }
 
         /// <summary>
