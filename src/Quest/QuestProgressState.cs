@@ -93,10 +93,10 @@ namespace Carbon.Online.Quest
         /// Use this when the saved session day must be kept, because SetCurrentState would
         /// overwrite it with today's day.
         /// </summary>
-        public void SetCurrentStateWithoutStartDate(string varibleName, QuestState questState)
+        public void SetCurrentStateWithoutStartDate(string variableName, QuestState questState)
         {
             this.CurrentState = questState;
-            SetValue(varibleName, (int)questState);
+            SetValue(variableName, (int)questState);
         }
     }
 }

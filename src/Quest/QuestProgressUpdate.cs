@@ -51,10 +51,6 @@ namespace Carbon.Online.Quest
             return !lhs.Equals(rhs);
         }
 
-        static QuestProgressUpdate()
-        {
-        }
-
         /// <summary>
         /// Default value: null attribute, zero progress and both flags false.
         /// </summary>
