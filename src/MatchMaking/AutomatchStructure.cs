@@ -38,7 +38,7 @@ namespace Carbon.Online.MatchMaking
         public AutomatchTeamInfo(int teamID)
         {
             this.TeamID = teamID;
-            this.MMR = Online.MatchMaking.AutomatchConstants.kInvalidMMR;
+            this.MMR = AutomatchConstants.kInvalidMMR;
             this.mMembers = new Dictionary<string, AutomatchLobbyMember>();
         }
 
@@ -116,7 +116,7 @@ namespace Carbon.Online.MatchMaking
         public AutomatchLobbyMember(string id)
         {
             ID = id;
-            MMR = Online.MatchMaking.AutomatchConstants.kInvalidMMR;
+            MMR = AutomatchConstants.kInvalidMMR;
             Playlist = string.Empty;
             // Every member gets its own roster created from the empty template.
             playerLoadoutRoster = PlayerLoadoutRoster.CreateFrom(PlayerLoadoutRoster.kEmptyRoster);
